@@ -36,6 +36,7 @@ namespace ZxingExe
             };
 
             ZXing.Result result = barcodeReader.Decode(barcodeBitmap);
+            barcodeBitmap.Dispose();
             if (null != result)
             {
                 var dateBarcode = result.Text;
