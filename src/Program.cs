@@ -39,8 +39,7 @@ namespace ZxingExe
             barcodeBitmap.Dispose();
             if (null != result)
             {
-                var dateBarcode = result.Text;
-                return dateBarcode;
+                return result.Text;
             }
 
             return "";
